@@ -1,0 +1,63 @@
+using Engine;
+using Engine.Graphics;
+using GameEntitySystem;
+using TemplatesDatabase;
+
+namespace Game
+{
+    /// <summary>
+    /// Two-part tool built from the StoneAxe model and used as the base of the hammers; subclasses
+    /// choose the handle and head slots.
+    /// </summary>
+    public abstract class StoneAxesBlock : Block
+    {
+        public int m_handleTextureSlot;
+
+        public int m_headTextureSlot;
+
+        public BlockMesh m_standaloneBlockMesh = new BlockMesh();
+
+        public StoneAxesBlock(int handleTextureSlot, int headTextureSlot)
+        {
+            m_handleTextureSlot = handleTextureSlot;
+            m_headTextureSlot = headTextureSlot;
+        }
+
+        /// <summary>
+        /// Handle and head are built as separate meshes so that each takes its own texture offset
+        /// before they are merged.
+        /// </summary>
+        public override void Initialize()
+        {
+            Model model = ContentManager.Get<Model>("Models/StoneAxe");
+            Matrix anyModelBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Handle", required: true).ParentBone);
+            Matrix anyModelBoneTransform2 = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Head", required: true).ParentBone);
+            BlockMesh blockMesh = new BlockMesh();
+            // Both parts get the same -0.5 y shift so they stay aligned.
+            blockMesh.AppendModelMeshPart(model.FindMesh("Handle", required: true).MeshParts[0], anyModelBoneTransform * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            // Maps a slot to its offset in a 16 by 16 grid; integer division gives the row. Slot
+            // 236 gives u = 12/16 = 0.75 and v = 14/16 = 0.875.
+            blockMesh.TransformTextureCoordinates(Matrix.CreateTranslation(m_handleTextureSlot % 16 / 16f, m_handleTextureSlot / 16 / 16f, 0f));
+            BlockMesh blockMesh2 = new BlockMesh();
+            blockMesh2.AppendModelMeshPart(model.FindMesh("Head", required: true).MeshParts[0], anyModelBoneTransform2 * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            blockMesh2.TransformTextureCoordinates(Matrix.CreateTranslation(m_headTextureSlot % 16 / 16f, m_headTextureSlot / 16 / 16f, 0f));
+            // Handle is appended first, then the head.
+            m_standaloneBlockMesh.AppendBlockMesh(blockMesh);
+            m_standaloneBlockMesh.AppendBlockMesh(blockMesh2);
+            base.Initialize();
+        }
+
+        /// <summary>
+        /// Empty, so nothing enters terrain geometry; the tool appears only through DrawBlock.
+        /// </summary>
+        public override void GenerateTerrainVertices(BlockGeometryGenerator generator, TerrainGeometry geometry, int value, int x, int y, int z)
+        {
+        }
+
+        public override void DrawBlock(PrimitivesRenderer3D primitivesRenderer, int value, Color color, float size, ref Matrix matrix, DrawBlockEnvironmentData environmentData)
+        {
+            // Drawn at twice the requested size.
+            BlocksManager.DrawMeshBlock(primitivesRenderer, m_standaloneBlockMesh, color, 2f * size, ref matrix, environmentData);
+        }
+    }
+}

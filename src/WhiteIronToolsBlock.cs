@@ -1,0 +1,107 @@
+using Engine;
+using System;
+using System.Collections.Generic;
+
+namespace Game
+{
+	public class WhiteIronToolsBlock : CubeBlock
+    {
+		/// <summary>
+		/// Uses new to hide the base Index, so code reading Index through a CubeBlock reference
+		/// gets the base value, not 327.
+		/// </summary>
+		public new const int Index = 327;
+
+		/// <summary>
+		/// Created once per block instance and reused for every break.
+		/// </summary>
+		private Engine.Random Event;
+		public WhiteIronToolsBlock()
+		{
+			Event = new Engine.Random();
+		}
+		public override void GetDropValues(SubsystemTerrain subsystemTerrain, int oldValue, int newValue, int toolLevel, List<BlockDropValue> dropValues, out bool showDebris)
+		{
+			// The cases below handle only 1 through 7, so any other value from this call adds no
+			// drop at all, while debris is still shown.
+			int x = Event.Int(1, 7);
+			int Data = Terrain.ExtractData(oldValue);
+			// Each drop keeps the broken block's data, with its cut face overwritten to 4.
+			Data = WoodBlock.SetCutFace(Data, 4);
+			switch (x)
+			{
+				case 1:
+					{
+						var block_3 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(307, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_3);
+						break;
+					}
+				case 2:
+					{
+						var block_4 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(308, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_4);
+						break;
+					}
+				case 3:
+					{
+						var block_5 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(309, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_5);
+						break;
+					}
+				case 4:
+					{
+						var block_6 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(310, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_6);
+						break;
+					}
+				case 5:
+					{
+						var block_7 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(311, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_7);
+						break;
+					}
+				case 6:
+					{
+						var block_8 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(312, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_8);
+						break;
+					}
+				case 7:
+					{
+						var block_9 = new BlockDropValue
+						{
+							Value = Terrain.MakeBlockValue(313, 0, Data),
+							Count = 1
+						};
+						dropValues.Add(block_9);
+						break;
+					}
+			}
+			showDebris = true;
+		}
+	}
+}
