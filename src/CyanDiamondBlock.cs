@@ -22,10 +22,10 @@ namespace Game
             {
                 get
                 {
-                    // Only collisions with block index 905 reach OnCollide.
+                    // Only collisions with this block, CyanDiamondBlock.Index, reach OnCollide.
                     return new int[1]
                     {
-                        905
+                        Index
                     };
                 }
             }
