@@ -115,6 +115,20 @@ namespace Game
                 Console.WriteLine(Usage);
                 return 1;
             }
+            ComponentBody componentBody = MakeBody(kind);
+            Entity entity = componentBody.Entity;
+            PrintStats("before", entity);
+            host.Collide(Terrain.MakeBlockValue(blockIndex, 0, 0), new CellFace(), 1f, componentBody);
+            PrintStats("after", entity);
+            return 0;
+        }
+
+        /// <summary>
+        /// The body of a hurt player ("player"), the same without ComponentGui ("nogui"), or a
+        /// creature with only a body ("creature").
+        /// </summary>
+        public static ComponentBody MakeBody(string kind)
+        {
             ComponentBody componentBody = new ComponentBody();
             List<Component> components = new List<Component> { componentBody };
             if (kind != "creature")
@@ -129,11 +143,8 @@ namespace Game
             {
                 components.Add(new ComponentGui());
             }
-            Entity entity = new Entity(components.ToArray());
-            PrintStats("before", entity);
-            host.Collide(Terrain.MakeBlockValue(blockIndex, 0, 0), new CellFace(), 1f, componentBody);
-            PrintStats("after", entity);
-            return 0;
+            new Entity(components.ToArray());
+            return componentBody;
         }
 
         public static void PrintStats(string when, Entity entity)

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using Engine;
 using Engine.Graphics;
-using GameEntitySystem;
 using Xunit;
 using static System.FormattableString;
 
@@ -73,15 +72,14 @@ namespace Game
             Console.SetOut(shown);
             try
             {
-                ComponentBody creature = new ComponentBody();
-                new Entity(creature);
-                Touch(creature);
+                Touch(Program.MakeBody("creature"));
                 Assert.Equal("", shown.ToString());
                 foreach (bool withGui in new[] { true, false })
                 {
-                    ComponentPlayer player = HurtPlayer(withGui);
+                    ComponentPlayer player = Program.MakeBody(withGui ? "player" : "nogui").Entity.FindComponent<ComponentPlayer>();
+                    float health = player.ComponentHealth.Health;
                     Touch(player.Entity.FindComponent<ComponentBody>());
-                    Assert.Equal(0.3f, player.ComponentHealth.Health, 4);
+                    Assert.Equal(health + 0.1f, player.ComponentHealth.Health, 4);
                     Assert.Equal(0f, player.ComponentSickness.m_sicknessDuration);
                     Assert.Equal(0f, player.ComponentFlu.m_fluDuration);
                     ComponentVitalStats vitalStats = player.ComponentVitalStats;
@@ -162,19 +160,6 @@ namespace Game
         private void Touch(ComponentBody componentBody)
         {
             m_host.Collide(Terrain.MakeBlockValue(CyanDiamondBlock.Index, 0, 0), new CellFace(), 1f, componentBody);
-        }
-
-        private static ComponentPlayer HurtPlayer(bool withGui)
-        {
-            ComponentPlayer player = new ComponentPlayer();
-            List<Component> components = new List<Component> { new ComponentBody(), player, new ComponentHealth { Health = 0.2f }, new ComponentSickness { m_sicknessDuration = 60f }, new ComponentFlu { m_fluDuration = 120f } };
-            components.Add(new ComponentVitalStats { Food = 0.1f, Stamina = 0.2f, Wetness = 0.9f, Temperature = 3f, m_satiation = { { AppleBlock.Index, 0.5f } } });
-            if (withGui)
-            {
-                components.Add(new ComponentGui());
-            }
-            new Entity(components.ToArray());
-            return player;
         }
 
         private static ModelMeshPart ModelPart(string modelName, string meshName)
