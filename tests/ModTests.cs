@@ -137,8 +137,9 @@ namespace Game
         }
 
         /// <summary>
-        /// Breaks the block, with data 9 (cut face 1 and one bit above it), and checks that each break drops one
-        /// item with debris, carrying that data with cut face 4; returns the dropped indices.
+        /// Breaks the block, with data 9 (cut face 1 and one bit above it), and checks that each
+        /// break drops one item with debris, carrying that data with cut face 4; returns the
+        /// dropped indices.
         /// </summary>
         private List<int> Break(int index, int times)
         {
