@@ -40,7 +40,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(266, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaAxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -48,7 +48,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(267, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaPickaxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -56,7 +56,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(268, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaShovelBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -64,7 +64,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(269, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaRakeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -72,7 +72,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(270, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaMacheteBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -80,7 +80,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(261, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaSpearBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -88,7 +88,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(283, 0, data_),
+                        Value = Terrain.MakeBlockValue(MagmaHammerBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

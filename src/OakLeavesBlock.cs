@@ -36,7 +36,7 @@ namespace Game
             {
                 BlockDropValue blockDropValue = new BlockDropValue()
                 {
-                    Value = Terrain.MakeBlockValue(298, 0, data_),
+                    Value = Terrain.MakeBlockValue(AppleBlock.Index, 0, data_),
                     Count = 1
                 };
                 dropValues.Add(blockDropValue);

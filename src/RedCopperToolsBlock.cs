@@ -39,7 +39,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(300, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperMacheteBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -47,7 +47,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(301, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperAxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -55,7 +55,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(302, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperPickaxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -63,7 +63,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(303, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperShovelBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -71,7 +71,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(304, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperRakeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -79,7 +79,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(305, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperSpearBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -87,7 +87,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(306, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperHammerBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

@@ -40,7 +40,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(271, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterAxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -48,7 +48,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(272, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterPickaxeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -56,7 +56,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(273, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterShovelBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -64,7 +64,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(274, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterRakeBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -72,7 +72,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(275, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterMacheteBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -80,7 +80,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(262, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterSpearBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -88,7 +88,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(284, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterHammerBlock.Index, 0, data_),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

@@ -34,7 +34,7 @@ namespace Game
 					{
 						var block_3 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(307, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronPickaxeBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_3);
@@ -44,7 +44,7 @@ namespace Game
 					{
 						var block_4 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(308, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronShovelBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_4);
@@ -54,7 +54,7 @@ namespace Game
 					{
 						var block_5 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(309, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronRakeBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_5);
@@ -64,7 +64,7 @@ namespace Game
 					{
 						var block_6 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(310, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronSpearBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_6);
@@ -74,7 +74,7 @@ namespace Game
 					{
 						var block_7 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(311, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronHammerBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_7);
@@ -84,7 +84,7 @@ namespace Game
 					{
 						var block_8 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(312, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronMacheteBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_8);
@@ -94,7 +94,7 @@ namespace Game
 					{
 						var block_9 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(313, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronAxeBlock.Index, 0, Data),
 							Count = 1
 						};
 						dropValues.Add(block_9);
