@@ -13,11 +13,11 @@ namespace Game
     {
         public new const int Index = 329;
         
-        private Engine.Random Event;
+        private Engine.Random m_random;
 
         public CyanDiamondToolsBlock()
         {
-            Event = new Engine.Random();
+            m_random = new Engine.Random();
         }
 
         /// <summary>
@@ -29,14 +29,14 @@ namespace Game
         {
             // Cases 1 to 7 each add one tool; a roll outside them adds nothing but still shows
             // debris.
-            int EventType = Event.Int(1, 7);
+            int roll = m_random.Int(1, 7);
             // The crate's own data, with its cut face set to 4 through WoodBlock, becomes the
             // dropped tool's data.
             int data_ = Terrain.ExtractData(oldValue);
             data_ = WoodBlock.SetCutFace(data_, 4);
             // Mapping: 1 axe 316, 2 pickaxe 317, 3 shovel 318, 4 machete 319, 5 spear 320, 6 rake
             // 321, 7 hammer 322.
-            switch (EventType)
+            switch (roll)
             {
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()

@@ -12,7 +12,7 @@ namespace Game
     public class OakLeavesBlock : LeavesBlock
     {
         public new const int Index = 12;
-        private Engine.Random Event = new Engine.Random();
+        private Engine.Random m_random = new Engine.Random();
         public OakLeavesBlock() : base(BlockColorsMap.OakLeavesColorsMap)
         {
 
@@ -24,15 +24,15 @@ namespace Game
         public override void GetDropValues(SubsystemTerrain subsystemTerrain, int oldValue, int newValue, int toolLevel,
         List<BlockDropValue> dropValues, out bool showDebris)
         {
-            int num1 = Event.Int(0, 9);
-            int APPLE = Event.Int(1, 5);
+            int roll = m_random.Int(0, 9);
+            int APPLE = m_random.Int(1, 5);
             // The leaves' data, with its cut face set to 4 through WoodBlock, is carried into the
             // drop.
             int data_ = Terrain.ExtractData(oldValue);
             data_ = WoodBlock.SetCutFace(data_, 4);
 
             // Only a roll of 0 yields the apple, AppleBlock index 298.
-            if (num1 == 0)
+            if (roll == 0)
             {
                 BlockDropValue blockDropValue = new BlockDropValue()
                 {

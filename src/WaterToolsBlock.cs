@@ -13,11 +13,11 @@ namespace Game
     {
         public new const int Index = 293;
         
-        private Engine.Random Event;
+        private Engine.Random m_random;
 
         public WaterToolsBlock()
         {
-            Event = new Engine.Random();
+            m_random = new Engine.Random();
         }
         /// <summary>
         /// Appends to the caller's list; toolLevel and newValue are not consulted, so any tool
@@ -28,14 +28,14 @@ namespace Game
         {
             // Cases 1 to 7 each add one tool; a roll outside them adds nothing but still shows
             // debris.
-            int EventType = Event.Int(1, 7);
+            int roll = m_random.Int(1, 7);
             // The crate's own data, with its cut face set to 4 through WoodBlock, becomes the
             // dropped tool's data.
             int data_ = Terrain.ExtractData(oldValue);
             data_ = WoodBlock.SetCutFace(data_, 4);
             // Mapping: 1 axe 271, 2 pickaxe 272, 3 shovel 273, 4 rake 274, 5 machete 275, 6 spear
             // 262, 7 hammer 284.
-            switch (EventType)
+            switch (roll)
             {
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()

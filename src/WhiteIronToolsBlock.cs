@@ -15,20 +15,20 @@ namespace Game
 		/// <summary>
 		/// Created once per block instance and reused for every break.
 		/// </summary>
-		private Engine.Random Event;
+		private Engine.Random m_random;
 		public WhiteIronToolsBlock()
 		{
-			Event = new Engine.Random();
+			m_random = new Engine.Random();
 		}
 		public override void GetDropValues(SubsystemTerrain subsystemTerrain, int oldValue, int newValue, int toolLevel, List<BlockDropValue> dropValues, out bool showDebris)
 		{
 			// The cases below handle only 1 through 7, so any other value from this call adds no
 			// drop at all, while debris is still shown.
-			int x = Event.Int(1, 7);
+			int roll = m_random.Int(1, 7);
 			int Data = Terrain.ExtractData(oldValue);
 			// Each drop keeps the broken block's data, with its cut face overwritten to 4.
 			Data = WoodBlock.SetCutFace(Data, 4);
-			switch (x)
+			switch (roll)
 			{
 				case 1:
 					{
