@@ -32,8 +32,8 @@ namespace Game
             int roll = m_random.Int(1, 7);
             // The crate's own data, with its cut face set to 4 through WoodBlock, becomes the
             // dropped tool's data.
-            int data_ = Terrain.ExtractData(oldValue);
-            data_ = WoodBlock.SetCutFace(data_, 4);
+            int data = Terrain.ExtractData(oldValue);
+            data = WoodBlock.SetCutFace(data, 4);
             // Mapping: 1 axe 316, 2 pickaxe 317, 3 shovel 318, 4 machete 319, 5 spear 320, 6 rake
             // 321, 7 hammer 322.
             switch (roll)
@@ -41,7 +41,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondAxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondAxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -49,7 +49,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondPickaxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondPickaxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -57,7 +57,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondShovelBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondShovelBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -65,7 +65,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondMacheteBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondMacheteBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -73,7 +73,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondSpearBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondSpearBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -81,7 +81,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondRakeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondRakeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -89,7 +89,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(CyanDiamondHammerBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(CyanDiamondHammerBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

@@ -28,15 +28,15 @@ namespace Game
             int APPLE = m_random.Int(1, 5);
             // The leaves' data, with its cut face set to 4 through WoodBlock, is carried into the
             // drop.
-            int data_ = Terrain.ExtractData(oldValue);
-            data_ = WoodBlock.SetCutFace(data_, 4);
+            int data = Terrain.ExtractData(oldValue);
+            data = WoodBlock.SetCutFace(data, 4);
 
             // Only a roll of 0 yields the apple, AppleBlock index 298.
             if (roll == 0)
             {
                 BlockDropValue blockDropValue = new BlockDropValue()
                 {
-                    Value = Terrain.MakeBlockValue(AppleBlock.Index, 0, data_),
+                    Value = Terrain.MakeBlockValue(AppleBlock.Index, 0, data),
                     Count = 1
                 };
                 dropValues.Add(blockDropValue);
@@ -46,7 +46,7 @@ namespace Game
                 // Any other roll drops the leaves block itself, using this class's Index.
                 BlockDropValue blockDropValue2 = new BlockDropValue()
                 {
-                    Value = Terrain.MakeBlockValue(Index, 0, data_),
+                    Value = Terrain.MakeBlockValue(Index, 0, data),
                     Count = 1
                 };
                 dropValues.Add(blockDropValue2);

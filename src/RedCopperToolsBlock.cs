@@ -30,8 +30,8 @@ namespace Game
             int roll = m_random.Int(1, 7);
             // The crate's own data, with its cut face set to 4 through WoodBlock, becomes the
             // dropped tool's data.
-            int data_ = Terrain.ExtractData(oldValue);
-            data_ = WoodBlock.SetCutFace(data_, 4);
+            int data = Terrain.ExtractData(oldValue);
+            data = WoodBlock.SetCutFace(data, 4);
             // Mapping: 1 machete 300, 2 axe 301, 3 pickaxe 302, 4 shovel 303, 5 rake 304, 6 spear
             // 305, 7 hammer 306.
             switch (roll)
@@ -39,7 +39,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperMacheteBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperMacheteBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -47,7 +47,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperAxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperAxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -55,7 +55,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperPickaxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperPickaxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -63,7 +63,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperShovelBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperShovelBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -71,7 +71,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperRakeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperRakeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -79,7 +79,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperSpearBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperSpearBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -87,7 +87,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(RedCopperHammerBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(RedCopperHammerBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

@@ -31,8 +31,8 @@ namespace Game
             int roll = m_random.Int(1, 7);
             // The crate's own data, with its cut face set to 4 through WoodBlock, becomes the
             // dropped tool's data.
-            int data_ = Terrain.ExtractData(oldValue);
-            data_ = WoodBlock.SetCutFace(data_, 4);
+            int data = Terrain.ExtractData(oldValue);
+            data = WoodBlock.SetCutFace(data, 4);
             // Mapping: 1 axe 271, 2 pickaxe 272, 3 shovel 273, 4 rake 274, 5 machete 275, 6 spear
             // 262, 7 hammer 284.
             switch (roll)
@@ -40,7 +40,7 @@ namespace Game
                 case 1:
                     BlockDropValue blockDropValue = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterAxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterAxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue);
@@ -48,7 +48,7 @@ namespace Game
                     case 2:
                     BlockDropValue blockDropValue2 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterPickaxeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterPickaxeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue2);
@@ -56,7 +56,7 @@ namespace Game
                     case 3:
                     BlockDropValue blockDropValue3 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterShovelBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterShovelBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue3);
@@ -64,7 +64,7 @@ namespace Game
                     case 4:
                     BlockDropValue blockDropValue4 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterRakeBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterRakeBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue4);
@@ -72,7 +72,7 @@ namespace Game
                     case 5:
                     BlockDropValue blockDropValue5 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterMacheteBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterMacheteBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue5);
@@ -80,7 +80,7 @@ namespace Game
                     case 6:
                     BlockDropValue blockDropValue6 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterSpearBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterSpearBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue6);
@@ -88,7 +88,7 @@ namespace Game
                     case 7:
                     BlockDropValue blockDropValue7 = new BlockDropValue()
                     {
-                        Value = Terrain.MakeBlockValue(WaterHammerBlock.Index, 0, data_),
+                        Value = Terrain.MakeBlockValue(WaterHammerBlock.Index, 0, data),
                         Count = 1
                     };
                     dropValues.Add(blockDropValue7);

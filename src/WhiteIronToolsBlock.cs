@@ -25,16 +25,16 @@ namespace Game
 			// The cases below handle only 1 through 7, so any other value from this call adds no
 			// drop at all, while debris is still shown.
 			int roll = m_random.Int(1, 7);
-			int Data = Terrain.ExtractData(oldValue);
+			int data = Terrain.ExtractData(oldValue);
 			// Each drop keeps the broken block's data, with its cut face overwritten to 4.
-			Data = WoodBlock.SetCutFace(Data, 4);
+			data = WoodBlock.SetCutFace(data, 4);
 			switch (roll)
 			{
 				case 1:
 					{
 						var block_3 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronPickaxeBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronPickaxeBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_3);
@@ -44,7 +44,7 @@ namespace Game
 					{
 						var block_4 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronShovelBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronShovelBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_4);
@@ -54,7 +54,7 @@ namespace Game
 					{
 						var block_5 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronRakeBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronRakeBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_5);
@@ -64,7 +64,7 @@ namespace Game
 					{
 						var block_6 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronSpearBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronSpearBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_6);
@@ -74,7 +74,7 @@ namespace Game
 					{
 						var block_7 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronHammerBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronHammerBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_7);
@@ -84,7 +84,7 @@ namespace Game
 					{
 						var block_8 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronMacheteBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronMacheteBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_8);
@@ -94,7 +94,7 @@ namespace Game
 					{
 						var block_9 = new BlockDropValue
 						{
-							Value = Terrain.MakeBlockValue(WhiteIronAxeBlock.Index, 0, Data),
+							Value = Terrain.MakeBlockValue(WhiteIronAxeBlock.Index, 0, data),
 							Count = 1
 						};
 						dropValues.Add(block_9);
