@@ -24,10 +24,10 @@ namespace Game
         public override void Initialize()
         {
             Model model = ContentManager.Get<Model>("Models/DiamondBall");
-            Matrix anyModelBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("DiamondBall", required: true).ParentBone);
+            Matrix boneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("DiamondBall", required: true).ParentBone);
             // Appends to the constructor's mesh, so running Initialize twice would duplicate the
             // model.
-            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("DiamondBall", required: true).MeshParts[0], anyModelBoneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("DiamondBall", required: true).MeshParts[0], boneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
             base.Initialize();
         }
 

@@ -20,9 +20,9 @@ namespace Game
         public override void Initialize()
         {
             Model model = ContentManager.Get<Model>("Models/RedCopperDiamond");
-            Matrix anyModelBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("RedCopperDiamond", required: true).ParentBone);
+            Matrix boneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("RedCopperDiamond", required: true).ParentBone);
             // Appends rather than replaces, so running Initialize twice would duplicate the model.
-            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("RedCopperDiamond", required: true).MeshParts[0], anyModelBoneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("RedCopperDiamond", required: true).MeshParts[0], boneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
             base.Initialize();
         }
 

@@ -30,20 +30,20 @@ namespace Game
         public override void Initialize()
         {
             Model model = ContentManager.Get<Model>("Models/StoneAxe");
-            Matrix anyModelBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Handle", required: true).ParentBone);
-            Matrix anyModelBoneTransform2 = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Head", required: true).ParentBone);
-            BlockMesh blockMesh = new BlockMesh();
+            Matrix handleBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Handle", required: true).ParentBone);
+            Matrix headBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("Head", required: true).ParentBone);
+            BlockMesh handleMesh = new BlockMesh();
             // Both parts get the same -0.5 y shift so they stay aligned.
-            blockMesh.AppendModelMeshPart(model.FindMesh("Handle", required: true).MeshParts[0], anyModelBoneTransform * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            handleMesh.AppendModelMeshPart(model.FindMesh("Handle", required: true).MeshParts[0], handleBoneTransform * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
             // Maps a slot to its offset in a 16 by 16 grid; integer division gives the row. Slot
             // 236 gives u = 12/16 = 0.75 and v = 14/16 = 0.875.
-            blockMesh.TransformTextureCoordinates(Matrix.CreateTranslation(m_handleTextureSlot % 16 / 16f, m_handleTextureSlot / 16 / 16f, 0f));
-            BlockMesh blockMesh2 = new BlockMesh();
-            blockMesh2.AppendModelMeshPart(model.FindMesh("Head", required: true).MeshParts[0], anyModelBoneTransform2 * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
-            blockMesh2.TransformTextureCoordinates(Matrix.CreateTranslation(m_headTextureSlot % 16 / 16f, m_headTextureSlot / 16 / 16f, 0f));
+            handleMesh.TransformTextureCoordinates(Matrix.CreateTranslation(m_handleTextureSlot % 16 / 16f, m_handleTextureSlot / 16 / 16f, 0f));
+            BlockMesh headMesh = new BlockMesh();
+            headMesh.AppendModelMeshPart(model.FindMesh("Head", required: true).MeshParts[0], headBoneTransform * Matrix.CreateTranslation(0f, -0.5f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            headMesh.TransformTextureCoordinates(Matrix.CreateTranslation(m_headTextureSlot % 16 / 16f, m_headTextureSlot / 16 / 16f, 0f));
             // Handle is appended first, then the head.
-            m_standaloneBlockMesh.AppendBlockMesh(blockMesh);
-            m_standaloneBlockMesh.AppendBlockMesh(blockMesh2);
+            m_standaloneBlockMesh.AppendBlockMesh(handleMesh);
+            m_standaloneBlockMesh.AppendBlockMesh(headMesh);
             base.Initialize();
         }
 

@@ -25,10 +25,10 @@ namespace Game
         public override void Initialize()
         {
             Model model = ContentManager.Get<Model>("Models/WaterBall");
-            Matrix anyModelBoneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("WaterBall", required: true).ParentBone);
+            Matrix boneTransform = BlockMesh.GetBoneAbsoluteTransform(model.FindMesh("WaterBall", required: true).ParentBone);
             // Appends to the constructor's mesh, so running Initialize twice would duplicate the
             // model.
-            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("WaterBall", required: true).MeshParts[0], anyModelBoneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
+            m_standaloneBlockMesh.AppendModelMeshPart(model.FindMesh("WaterBall", required: true).MeshParts[0], boneTransform * Matrix.CreateTranslation(0f, 0f, 0f), makeEmissive: false, flipWindingOrder: false, doubleSided: false, makeFirstTwoVerticesUnique: false, Color.White);
             base.Initialize();
         }
 
