@@ -32,72 +32,72 @@ namespace Game
 			{
 				case 1:
 					{
-						var block_3 = new BlockDropValue
+						var blockDropValue = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronPickaxeBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_3);
+						dropValues.Add(blockDropValue);
 						break;
 					}
 				case 2:
 					{
-						var block_4 = new BlockDropValue
+						var blockDropValue2 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronShovelBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_4);
+						dropValues.Add(blockDropValue2);
 						break;
 					}
 				case 3:
 					{
-						var block_5 = new BlockDropValue
+						var blockDropValue3 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronRakeBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_5);
+						dropValues.Add(blockDropValue3);
 						break;
 					}
 				case 4:
 					{
-						var block_6 = new BlockDropValue
+						var blockDropValue4 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronSpearBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_6);
+						dropValues.Add(blockDropValue4);
 						break;
 					}
 				case 5:
 					{
-						var block_7 = new BlockDropValue
+						var blockDropValue5 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronHammerBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_7);
+						dropValues.Add(blockDropValue5);
 						break;
 					}
 				case 6:
 					{
-						var block_8 = new BlockDropValue
+						var blockDropValue6 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronMacheteBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_8);
+						dropValues.Add(blockDropValue6);
 						break;
 					}
 				case 7:
 					{
-						var block_9 = new BlockDropValue
+						var blockDropValue7 = new BlockDropValue
 						{
 							Value = Terrain.MakeBlockValue(WhiteIronAxeBlock.Index, 0, data),
 							Count = 1
 						};
-						dropValues.Add(block_9);
+						dropValues.Add(blockDropValue7);
 						break;
 					}
 			}
