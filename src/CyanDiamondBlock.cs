@@ -54,7 +54,6 @@ namespace Game
                     componentPlayer.ComponentVitalStats.Temperature = 13f;
                     componentPlayer.ComponentVitalStats.m_satiation.Clear();
                     componentPlayer.ComponentFlu.m_fluDuration = 0f;
-                    componentPlayer.ComponentSickness.m_sicknessDuration = 0f;
                     ComponentGui componentGui = componentBody.Entity.FindComponent<ComponentGui>();
                     // No message when the entity has no ComponentGui.
                     componentGui?.DisplaySmallMessage("Ohhhhhhh~", new Engine.Color(255, 0, 0), bigger: true, blink: false);
